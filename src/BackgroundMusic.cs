@@ -12,7 +12,7 @@ public class BackgroundMusic : MonoBehaviour
         {
             // Assigning the clip before Play replaces whatever track was playing.
             audioSource.clip = clip; // Set the audio clip
-            this.audioSource.Play(); // Play the audio
+            audioSource.Play(); // Play the audio
         }
     }
 
